@@ -58,6 +58,8 @@ namespace KenZennedex2
             this.dataGridView1.DefaultCellStyle = cellStyle;
             this.dataGridView1.Location = new System.Drawing.Point(15, 101);
             this.dataGridView1.Name = "dataGridView1";
+            // fnc_Init turns this off too; Mono's grid cannot add auto-sized columns beside the new-row line.
+            this.dataGridView1.AllowUserToAddRows = false;
             rowHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             rowHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
             rowHeaderStyle.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
