@@ -4,10 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 // Answers the modal windows (message boxes and dialogs) that a test's action opens, so that no
-// test waits on a person: each one is handed to answer, then closed if still open.
+// test waits on a person: each one is handed to answer, then closed if still open. A window of
+// type main (the window that Application.Run shows) is answered in the same way.
 static class ModalHelper
 {
-    public static List<string> Run(Action action, Action<Form> answer = null)
+    public static List<string> Run(Action action, Action<Form> answer = null, Type main = null)
     {
         List<string> captions = new List<string>();
         HashSet<Form> seen = new HashSet<Form>();
@@ -15,7 +16,7 @@ static class ModalHelper
         timer.Interval = 50;
         timer.Tick += (s, e) =>
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !seen.Contains(f)).ToList())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => (f.Modal || f.GetType() == main) && !seen.Contains(f)).ToList())
             {
                 seen.Add(f);
                 captions.Add(f.Text);

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Imaging;
 using System.IO;
+using BrataRa;
 namespace LanteTix
 {
     public partial class KBlood_Graph_1 : System.Windows.Forms.Form

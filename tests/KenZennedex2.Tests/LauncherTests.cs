@@ -197,8 +197,10 @@ namespace KenZennedex2.Tests
             Assert.False(Directory.Exists(Path.Combine(dir, "kbody")));
         }
 
-        [Fact]
-        public void BodyNotebook_MakesRecordFileAndStartsProgramWithPersonsValues()
+        [Theory]
+        [InlineData("button01", "kbody", "Zennedex_Body2.exe", "KBDisPresentedByDORDAZOInc")]
+        [InlineData("button02", "kblood", "LanteTix.exe", "KBLisPresentedByDORDAZOInc")]
+        public void Notebook_MakesRecordFileAndStartsProgramWithPersonsValues(string button, string folder, string program, string token)
         {
             Start(true, "001,山田,男,1980/1/2,A,+");
             Select(0);
@@ -207,18 +209,18 @@ namespace KenZennedex2.Tests
             Process process = (Process)typeof(Zennedex_main).GetField("process1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             try
             {
-                var captions = ModalHelper.Run(() => ((Button)form.Controls["button01"]).PerformClick());
+                var captions = ModalHelper.Run(() => ((Button)form.Controls[button]).PerformClick());
                 Assert.Empty(captions);
-                Assert.Equal("Zennedex_Body2.exe", process.StartInfo.FileName);
-                Assert.Equal("KBDisPresentedByDORDAZOInc \"山田.txt\" 0 \"山田\" \"男\" \"1980/01/02\" \"001\" \"A\" \"+\"", process.StartInfo.Arguments);
+                Assert.Equal(program, process.StartInfo.FileName);
+                Assert.Equal(token + " \"山田.txt\" 0 \"山田\" \"男\" \"1980/01/02\" \"001\" \"A\" \"+\"", process.StartInfo.Arguments);
                 Assert.False(process.HasExited);
+                process.Kill();
             }
             finally
             {
-                process.Kill();
                 Environment.CurrentDirectory = cwd;
             }
-            Assert.Equal(new[] { "山田,男,1980/01/02,001,,," }, File.ReadAllLines(Path.Combine(dir, "kbody", "山田.txt"), Sjis));
+            Assert.Equal(new[] { "山田,男,1980/01/02,001,,," }, File.ReadAllLines(Path.Combine(dir, folder, "山田.txt"), Sjis));
         }
 
         internal static string RepoBin()

@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using LanteTix;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LanteTix.Tests
+{
+    public class BloodNotebookTests : IDisposable
+    {
+        static readonly Encoding Sjis = Encoding.GetEncoding("Shift_JIS");
+        const string Person = "山田,男,1980/01/02,001,,,";
+        readonly string dir = Path.Combine(Path.GetTempPath(), "lt" + Guid.NewGuid().ToString("N"));
+        KBlood_Main form;
+
+        public BloodNotebookTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            if (form != null) form.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        string RecordFile { get { return Path.Combine(dir, "山田.txt"); } }
+
+        // A record line: date as days since 1899/12/30, then columns 1 to 30.
+        static string Record(int days, Dictionary<int, string> values)
+        {
+            return days + string.Concat(Enumerable.Range(1, 30).Select(c => "," + (values.ContainsKey(c) ? values[c] : "")));
+        }
+
+        void Open(string sex, params string[] records)
+        {
+            File.WriteAllLines(RecordFile, new[] { Person }.Concat(records), Sjis);
+            form = new KBlood_Main(RecordFile, 0, "山田", sex, "1980/01/02", "001", "A", "+");
+            form.Show();
+        }
+
+        DataGridView Grid { get { return (DataGridView)form.Controls["dataGridView1"]; } }
+
+        void Click(Form f, string name)
+        {
+            ((Button)f.Controls.Find(name, true)[0]).PerformClick();
+        }
+
+        // Program.Main on a thread of its own, as a new process would run it: its Application.Exit
+        // ends that thread's message loops only. Returns the captions of the windows it showed.
+        static List<string> InvokeMain(string[] args, Action<Form> answer = null)
+        {
+            List<string> captions = null;
+            var thread = new System.Threading.Thread(() => captions = ModalHelper.Run(() =>
+                typeof(KBlood_Main).Assembly.GetType("LanteTix.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args }),
+                answer, typeof(KBlood_Main)));
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            return captions;
+        }
+
+        [Fact]
+        public void Start_WithLauncherArguments_ShowsPersonAndRecordsNewestFirst()
+        {
+            string kblood = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/Dordazo/KenZennedex/kblood";
+            string name = "lt" + Guid.NewGuid().ToString("N") + ".txt";
+            Directory.CreateDirectory(kblood);
+            File.WriteAllLines(Path.Combine(kblood, name), new[] { Person, Record(45000, new Dictionary<int, string> { { 3, "25" } }), Record(45300, new Dictionary<int, string> { { 3, "31" } }) }, Sjis);
+            string label = null;
+            string[] dates = null;
+            try
+            {
+                var captions = InvokeMain(new[] { "KBLisPresentedByDORDAZOInc", name, "0", "山田", "男", "1980/01/02", "001", "A", "+" }, f =>
+                {
+                    label = f.Controls["label1"].Text;
+                    var grid = (DataGridView)f.Controls["dataGridView1"];
+                    dates = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value).ToArray();
+                });
+                Assert.Equal(new[] { "血液ノート － 山田" }, captions);
+            }
+            finally
+            {
+                File.Delete(Path.Combine(kblood, name));
+            }
+            int age = DateTime.Today.Year - 1980 - (DateTime.Today < new DateTime(DateTime.Today.Year, 1, 2) ? 1 : 0);
+            Assert.Equal("山田　　男　" + age + "才　A+", label);
+            Assert.Equal(new[] { "2024/01/09", "2023/03/15" }, dates);
+            Assert.Equal(kblood, KBlood_Main.UG_BR_WORKDIR);
+            Assert.True(File.Exists(Path.Combine(kblood, "kblood2.ini")));
+        }
+
+        [Fact]
+        public void Start_WithoutOrWithWrongArguments_ShowsErrorBox()
+        {
+            Assert.Equal(new[] { "error caption" }, InvokeMain(new string[0]));
+            Assert.Equal(new[] { "error caption" }, InvokeMain(new[] { "KBDisPresentedByDORDAZOInc" }));
+        }
+
+        [Fact]
+        public void Record_AddChangeDelete_SavedAndReadBackNewestFirst()
+        {
+            Open("男", Record(45000, new Dictionary<int, string> { { 3, "25" } }));
+            Grid.Rows.Add(new object[] { "2016/02/26", "", "", "40" }.Concat(Enumerable.Repeat("", 27)).ToArray());
+            Grid.Rows.Add(new object[] { "2024/1/10", "病院", "", "31" }.Concat(Enumerable.Repeat("", 27)).ToArray());
+            Click(form, "button1");
+            Assert.Equal(Person, File.ReadAllLines(RecordFile, Sjis)[0]);
+            Assert.Contains(Record(42426, new Dictionary<int, string> { { 3, "40" } }), File.ReadAllLines(RecordFile, Sjis));
+
+            form.Dispose();
+            form = new KBlood_Main(RecordFile, 0, "山田", "男", "1980/01/02", "001", "A", "+");
+            form.Show();
+            Assert.Equal(new[] { "2024/01/10", "2023/03/15", "2016/02/26" }, Enumerable.Range(0, 3).Select(r => KBlood_Main.bas_date.AddDays(Convert.ToInt32(KBlood_Main.blddt[r, 0])).ToString("yyyy/MM/dd")));
+            Assert.Equal("病院", KBlood_Main.blddt[0, 1]);
+            Assert.Null(KBlood_Main.blddt[3, 0]);
+
+            Grid.Rows[1].Cells[3].Value = "26";
+            Grid.CurrentCell = Grid.Rows[2].Cells[3];
+            Click(form, "button2");
+            Click(form, "button1");
+            Assert.Equal(new[] { Person, Record(45301, new Dictionary<int, string> { { 1, "病院" }, { 3, "31" } }), Record(45000, new Dictionary<int, string> { { 3, "26" } }) }, File.ReadAllLines(RecordFile, Sjis));
+        }
+
+        [Fact]
+        public void Record_DateThatDoesNotParse_SavesNothing()
+        {
+            Open("男", Record(45000, new Dictionary<int, string> { { 3, "25" } }));
+            string before = File.ReadAllText(RecordFile, Sjis);
+            Grid.Rows[0].Cells[0].Value = "2023/13/45";
+            Assert.Equal(new[] { "メッセージ" }, ModalHelper.Run(() => Click(form, "button1")));
+            Assert.Equal(before, File.ReadAllText(RecordFile, Sjis));
+        }
+
+        // The results table: item names, values, marks against the person's sex's limits and the
+        // reference text, as KBlood_Print puts them on the page.
+        static string[][] Table(KBlood_Print print, string date)
+        {
+            MethodInfo get = typeof(KBlood_Print).GetMethod("fnc_date_get", BindingFlags.NonPublic | BindingFlags.Instance);
+            object[] item = { "ITEM", new string[31], new string[31] };
+            object[] values = { date, new string[31], new string[31] };
+            object[] kijun = { "KIJUN", new string[31], new string[31] };
+            get.Invoke(print, item);
+            get.Invoke(print, values);
+            get.Invoke(print, kijun);
+            return new[] { (string[])item[1], (string[])values[1], (string[])values[2], (string[])kijun[1] };
+        }
+
+        [Theory]
+        [InlineData("男", "　", "▲")]
+        [InlineData("女", "▲", "　")]
+        public void ResultsTable_MarksFollowTheSexsLimits(string sex, string creatinineMark, string hdlMark)
+        {
+            // Row 5 is column 8 (クレアチニン, 男0.65-1.07 女0.46-0.79), row 7 column 21 (HDL, 男38-90 女48-103),
+            // row 0 column 3 (AST, 13-30 for both).
+            Open(sex, Record(42426, new Dictionary<int, string> { { 3, "12" }, { 8, "0.9" }, { 21, "95" }, { 6, "7" } }));
+            string[][] table = null;
+            ModalHelper.Run(() => Click(form, "button3"), f => table = Table((KBlood_Print)f, ((ComboBox)f.Controls.Find("comboBox1", true)[0]).Text));
+            Assert.Equal("AST(GOT)", table[0][0]);
+            Assert.Equal(new[] { "12", "▼", "13～30 U/L" }, new[] { table[1][0], table[2][0], table[3][0] });
+            Assert.Equal(new[] { "0.90", creatinineMark }, new[] { table[1][5], table[2][5] });
+            Assert.Equal(new[] { "95", hdlMark }, new[] { table[1][7], table[2][7] });
+            Assert.Equal(new[] { "7.0", "　" }, new[] { table[1][3], table[2][3] });
+            Assert.Equal("", table[1][1]);
+        }
+
+        [Fact]
+        public void ResultsTable_PreviewThenPrintGivesPdf()
+        {
+            Open("男", Record(42426, new Dictionary<int, string> { { 3, "12" } }));
+            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+            int before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0;
+            var captions = ModalHelper.Run(() => Click(form, "button3"), f =>
+            {
+                if (f is KBlood_Print)
+                {
+                    Assert.Equal("2016/02/26", f.Controls.Find("comboBox1", true)[0].Text);
+                    Click(f, "button01");
+                    Click(f, "button02");
+                }
+                else if (f is PrintDialog || f.Text != "印刷プレビュー" && f.Controls.OfType<Button>().Any(b => b.Text == "OK"))
+                {
+                    ModalHelper.Click(f, "OK");
+                }
+            });
+            Assert.Equal(3, captions.Count);
+            for (int i = 0; i < 100 && (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0) == before; i++)
+            {
+                System.Threading.Thread.Sleep(200);
+            }
+            Assert.Equal(before + 1, Directory.GetFiles(pdfs).Length);
+        }
+    }
+}
