@@ -474,7 +474,8 @@ namespace LanteTix
                 g.CopyFromScreen(cRect.X, cRect.Y, 0, 0, cRect.Size, CopyPixelOperation.SourceCopy);
             }
             // Bitmapに書いた絵を保存する
-            printscreen.Save(newStrCap, ImageFormat.Png);
+            // Saved through a stream: a file name goes to GDI+ as it is, where Mono's MONO_IOMAP does not map its backslashes.
+            using (FileStream capStream = File.Create(newStrCap)) printscreen.Save(capStream, ImageFormat.Png);
 
 
             //(3)画面印刷の属性を変更させておく

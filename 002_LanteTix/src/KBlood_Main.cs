@@ -201,6 +201,37 @@ namespace LanteTix
             f.ShowDialog(this);
         }
 
+        //グラフ表示(選択したセルの項目)
+        private void button4_Click(object sender, EventArgs e)
+        {
+            DataGridViewCell cell = dataGridView1.CurrentCell;
+            if (cell == null || cell.ColumnIndex < 3)
+            {
+                MessageBox.Show("グラフにする項目を選択してください。", "メッセージ");
+                return;
+            }
+            int col = cell.ColumnIndex;
+            int gno = col - 2;
+            // 同じ項目のグラフは1つだけ(閉じるとグラフ側で0に戻す)
+            if (gFlg[gno] == 1) return;
+            int cnt = 0;
+            while (cnt < cdatamax && blddt[cnt, 0] != null) cnt++;
+            // 新しい順のまま渡す(グラフ側で古い順に並べ替える)
+            string[] s1 = new string[cnt];
+            string[] sx = new string[cnt];
+            for (int i = 0; i < cnt; i++)
+            {
+                s1[i] = blddt[i, col];
+                sx[i] = bas_date.AddDays(Convert.ToInt32(blddt[i, 0])).ToString("yyyy/MM/dd");
+            }
+            int sex = (pub_sex.IndexOf("女") >= 0 || pub_sex.IndexOf("F") >= 0 || pub_sex.IndexOf("f") >= 0) ? 1 : 0;
+            int idx = KX_idx[(col - 3) * 2 + sex];
+            string[] opt = { h1_seibun[col], h1_seibun[0], "の推移", "", "" };
+            gFlg[gno] = 1;
+            KBlood_Graph_1 f = new KBlood_Graph_1(s1, s1, s1, sx, cnt, opt, 1, 1, gno, KL_data[idx], KH_data[idx]);
+            f.Show(this);
+        }
+
         private void button5_Click(object sender, EventArgs e)
         {
             this.Close();
