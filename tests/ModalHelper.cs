@@ -46,6 +46,21 @@ static class ModalHelper
         return captions;
     }
 
+    // A program's Main on a thread of its own, as a new process would run it, answering its
+    // windows. Its Application.Exit posts a quit to the first WinForms thread, which is drained here.
+    public static List<string> RunMain(Type program, string[] args, Action<Form> answer, Type main)
+    {
+        List<string> captions = null;
+        var thread = new System.Threading.Thread(() => captions = Run(() =>
+            program.GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { args }),
+            answer, main));
+        thread.SetApartmentState(System.Threading.ApartmentState.STA);
+        thread.Start();
+        thread.Join();
+        Application.DoEvents();
+        return captions;
+    }
+
     public static void Click(Form form, string buttonText)
     {
         Button button = form.Controls.OfType<Button>().First(b => b.Text == buttonText);

@@ -52,18 +52,9 @@ namespace LanteTix.Tests
             ((Button)f.Controls.Find(name, true)[0]).PerformClick();
         }
 
-        // Program.Main on a thread of its own, as a new process would run it: its Application.Exit
-        // ends that thread's message loops only. Returns the captions of the windows it showed.
         static List<string> InvokeMain(string[] args, Action<Form> answer = null)
         {
-            List<string> captions = null;
-            var thread = new System.Threading.Thread(() => captions = ModalHelper.Run(() =>
-                typeof(KBlood_Main).Assembly.GetType("LanteTix.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args }),
-                answer, typeof(KBlood_Main)));
-            thread.SetApartmentState(System.Threading.ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            return captions;
+            return ModalHelper.RunMain(typeof(KBlood_Main).Assembly.GetType("LanteTix.Program"), args, answer, typeof(KBlood_Main));
         }
 
         [Fact]
