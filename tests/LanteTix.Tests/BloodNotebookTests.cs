@@ -160,12 +160,27 @@ namespace LanteTix.Tests
             Assert.Equal("", table[1][1]);
         }
 
+        // The printer stand-in (cups-pdf) writes each print as a PDF file in ~/PDF.
+        internal static int PdfCount()
+        {
+            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+            return Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0;
+        }
+
+        internal static void AssertPdfPrinted(int before)
+        {
+            for (int i = 0; i < 100 && PdfCount() == before; i++)
+            {
+                System.Threading.Thread.Sleep(200);
+            }
+            Assert.Equal(before + 1, PdfCount());
+        }
+
         [Fact]
         public void ResultsTable_PreviewThenPrintGivesPdf()
         {
             Open("男", Record(42426, new Dictionary<int, string> { { 3, "12" } }));
-            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
-            int before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0;
+            int before = BloodNotebookTests.PdfCount();
             var captions = ModalHelper.Run(() => Click(form, "button3"), f =>
             {
                 if (f is KBlood_Print)
@@ -180,11 +195,7 @@ namespace LanteTix.Tests
                 }
             });
             Assert.Equal(3, captions.Count);
-            for (int i = 0; i < 100 && (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0) == before; i++)
-            {
-                System.Threading.Thread.Sleep(200);
-            }
-            Assert.Equal(before + 1, Directory.GetFiles(pdfs).Length);
+            BloodNotebookTests.AssertPdfPrinted(before);
         }
     }
 }

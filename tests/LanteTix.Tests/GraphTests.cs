@@ -124,19 +124,14 @@ namespace LanteTix.Tests
             Assert.Equal(new[] { "印刷確認" }, captions);
             Assert.Equal(0, KBlood_Main.GamenPrintYesNo);
 
-            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
-            int before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0;
+            int before = BloodNotebookTests.PdfCount();
             captions = ModalHelper.Run(() => ((Button)graph.Controls["button1"]).PerformClick(), f =>
             {
                 ModalHelper.Click(f, f is KBlood_GraphPrintKakuninDLG ? "はい" : "OK");
             });
             Assert.Equal(2, captions.Count);
             Assert.Equal(1, KBlood_Main.GamenPrintYesNo);
-            for (int i = 0; i < 100 && (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0) == before; i++)
-            {
-                System.Threading.Thread.Sleep(200);
-            }
-            Assert.Equal(before + 1, Directory.GetFiles(pdfs).Length);
+            BloodNotebookTests.AssertPdfPrinted(before);
         }
     }
 }
