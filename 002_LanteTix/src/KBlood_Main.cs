@@ -141,8 +141,9 @@ namespace LanteTix
             }
             recs.Sort((a, b) => Convert.ToInt32(b[0]).CompareTo(Convert.ToInt32(a[0])));
             blddt = new string[cdatamax, itemsu + 1];
-            dataGridView1.Columns.Clear();
-            for (int c = 0; c <= itemsu; c++)
+            // 列は最初の読込で作り、以後は行だけ入れ替える(列を作り直すと新規行が壊れる)
+            dataGridView1.Rows.Clear();
+            for (int c = dataGridView1.Columns.Count; c <= itemsu; c++)
             {
                 dataGridView1.Columns.Add(c.ToString(), h1_seibun[c]);
             }

@@ -115,7 +115,23 @@ namespace LanteTix.Tests
             Grid.CurrentCell = Grid.Rows[2].Cells[3];
             Click(form, "button2");
             Click(form, "button1");
-            Assert.Equal(new[] { Person, Record(45301, new Dictionary<int, string> { { 1, "病院" }, { 3, "31" } }), Record(45000, new Dictionary<int, string> { { 3, "26" } }) }, File.ReadAllLines(RecordFile, Sjis));
+            string[] saved = { Person, Record(45301, new Dictionary<int, string> { { 1, "病院" }, { 3, "31" } }), Record(45000, new Dictionary<int, string> { { 3, "26" } }) };
+            Assert.Equal(saved, File.ReadAllLines(RecordFile, Sjis));
+
+            // After that save rebuilt the grid, a row typed into the new row (Tab between cells,
+            // Return to commit) is saved with the others, and saving again changes nothing.
+            Grid.CurrentCell = Grid.Rows[Grid.NewRowIndex].Cells[0];
+            foreach (string text in new[] { "2026/09/01", "B" })
+            {
+                Grid.BeginEdit(true);
+                Grid.EditingControl.Text = text;
+                Grid.CurrentCell = Grid.CurrentRow.Cells[Grid.CurrentCell.ColumnIndex + 1];
+            }
+            Grid.CurrentCell = Grid.Rows[Grid.NewRowIndex].Cells[0];
+            Click(form, "button1");
+            Click(form, "button1");
+            Assert.Equal(new[] { Person, Record(46266, new Dictionary<int, string> { { 1, "B" } }), saved[1], saved[2] }, File.ReadAllLines(RecordFile, Sjis));
+            Assert.Equal(new[] { "2026/09/01", "2024/01/10", "2023/03/15" }, Grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value));
         }
 
         [Fact]
