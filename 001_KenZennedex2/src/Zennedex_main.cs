@@ -463,6 +463,7 @@ namespace KenZennedex2
             string[] worddata = new string[headsu];
             Zennedex_UserData fs = new Zennedex_UserData(1, worddata, 0);
             fs.ShowDialog(this);
+            fs.Dispose();
             fnc_Init(UG_FP);
         }
 
@@ -492,6 +493,7 @@ namespace KenZennedex2
                 // array and row 0.
                 Zennedex_UserData fs = new Zennedex_UserData(2, worddata, seleted_row);
                 fs.ShowDialog(this);
+                fs.Dispose();
                 // The grid is reloaded from UG_FP after the dialog closes, whatever the dialog
                 // did.
                 fnc_Init(UG_FP);
@@ -526,6 +528,7 @@ namespace KenZennedex2
                 // delete.
                 Zennedex_Kihon_Del fs = new Zennedex_Kihon_Del(seleted_row);
                 fs.ShowDialog(this);
+                fs.Dispose();
                 fnc_Init(UG_FP);
             }
             else
@@ -539,6 +542,7 @@ namespace KenZennedex2
             string[] worddata = new string[headsu];
             Zennedex_UserData fs = new Zennedex_UserData(1, worddata, 0);
             fs.ShowDialog(this);
+            fs.Dispose();
             fnc_Init(UG_FP);
         }
         private void newsave_Click(object sender, System.EventArgs e)
@@ -869,6 +873,7 @@ namespace KenZennedex2
                 // The dialog may store OK_Flg, so the setting is read again afterwards instead of
                 // reusing the value from above.
                 lms.ShowDialog(this);
+                lms.Dispose();
                 try
                 {
                     R_OK_Flg = KenZennedex2.Properties.Settings.Default.OK_Flg;

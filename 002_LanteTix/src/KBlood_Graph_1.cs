@@ -537,6 +537,7 @@ namespace LanteTix
 
             KBlood_GraphPrintKakuninDLG f = new KBlood_GraphPrintKakuninDLG();
             f.ShowDialog(this);
+            f.Dispose();
 
             if (KBlood_Main.GamenPrintYesNo == 1)
             {

@@ -200,6 +200,7 @@ namespace LanteTix
         {
             KBlood_Print f = new KBlood_Print(UG_Name, pub_sex, pub_blood, pub_sign);
             f.ShowDialog(this);
+            f.Dispose();
         }
 
         //グラフ表示(選択したセルの項目)

@@ -69,6 +69,7 @@ namespace BrataRa
         {
             BPYD_Hyoujun_Set f = new BPYD_Hyoujun_Set();
             f.ShowDialog(this);
+            f.Dispose();
         }
 
         private void button3_Click(object sender, EventArgs e)

@@ -112,6 +112,16 @@ namespace BrataRa.Tests
         }
 
         [Fact]
+        public void StandardValuesDialog_DisposedWhenTheHandlerReturns()
+        {
+            Open();
+            Form dialog = null;
+            ModalHelper.Run(() => ((Button)form.Controls["button2"]).PerformClick(), f => dialog = f);
+            Assert.IsType<BPYD_Hyoujun_Set>(dialog);
+            Assert.True(dialog.IsDisposed);
+        }
+
+        [Fact]
         public void StandardValues_ShowIniValuesAndSaveChangesKeepingGraphLines()
         {
             Open();

@@ -277,6 +277,27 @@ namespace KenZennedex2.Tests
             Assert.Equal(2, Zennedex_main.LicenseControl);
         }
 
+        // A dialog left undisposed is disposed later by Mono's finalizer, which then lays out
+        // forms whose fonts are gone and kills the launcher.
+        [Fact]
+        public void Dialogs_DisposedWhenTheirHandlersReturn()
+        {
+            Start(true, "001,山田,男,1980/01/02,A,+");
+            var dialogs = new System.Collections.Generic.List<Form>();
+            ModalHelper.Run(() =>
+            {
+                ((Button)form.Controls["button00"]).PerformClick();
+                Select(0);
+                ((Button)form.Controls["button000"]).PerformClick();
+                Select(0);
+                Menu(0, 2).PerformClick();
+                ((Button)form.Controls["button99"]).PerformClick();
+            }, f => dialogs.Add(f));
+            dialogs.RemoveAll(f => f.GetType().Assembly != typeof(Zennedex_main).Assembly);
+            Assert.Equal(new[] { typeof(Zennedex_UserData), typeof(Zennedex_UserData), typeof(Zennedex_Kihon_Del), typeof(Zennedex_ProductID) }, dialogs.Select(f => f.GetType()));
+            Assert.All(dialogs, f => Assert.True(f.IsDisposed));
+        }
+
         [Fact]
         public void Exit_ClosesTheLauncher()
         {

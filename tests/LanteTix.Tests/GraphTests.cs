@@ -115,6 +115,21 @@ namespace LanteTix.Tests
         }
 
         [Fact]
+        public void Dialogs_DisposedWhenTheirHandlersReturn()
+        {
+            Open(3, 45000, "25");
+            KBlood_Graph_1 graph = OpenGraph(3);
+            var dialogs = new List<Form>();
+            ModalHelper.Run(() =>
+            {
+                ((Button)form.Controls["button3"]).PerformClick();
+                ((Button)graph.Controls["button1"]).PerformClick();
+            }, f => dialogs.Add(f));
+            Assert.Equal(new[] { typeof(KBlood_Print), typeof(KBlood_GraphPrintKakuninDLG) }, dialogs.Select(f => f.GetType()));
+            Assert.All(dialogs, f => Assert.True(f.IsDisposed));
+        }
+
+        [Fact]
         public void Graph_PrintAfterYesGivesPdf_NoPrintsNothing()
         {
             Open(3, 45000, "25");
