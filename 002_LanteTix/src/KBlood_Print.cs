@@ -151,6 +151,9 @@ namespace LanteTix
             // 28 rows must fit on it.
             printPreviewDialog1.Document = printDocument1;
             printPreviewDialog1.ShowDialog();
+            // Mono's preview leaves its own controller on printDocument1; without this the print
+            // after a preview would go to the preview instead of the printer.
+            printDocument1.PrintController = new StandardPrintController();
         }
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {

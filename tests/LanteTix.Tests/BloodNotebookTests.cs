@@ -205,7 +205,12 @@ namespace LanteTix.Tests
                     Click(f, "button01");
                     Click(f, "button02");
                 }
-                else if (f is PrintDialog || f.Text != "印刷プレビュー" && f.Controls.OfType<Button>().Any(b => b.Text == "OK"))
+                else if (f is PrintPreviewDialog)
+                {
+                    // Drawn, as a person sees it, before it is closed.
+                    f.Controls.OfType<PrintPreviewControl>().Single().Refresh();
+                }
+                else if (f.Controls.OfType<Button>().Any(b => b.Text == "OK"))
                 {
                     ModalHelper.Click(f, "OK");
                 }
