@@ -370,6 +370,7 @@ namespace KenZennedex2
                         len++;
                     }
                 } while (line != null);
+                file3.Close();
                 this.label2.Text = count.ToString() + "人";
                 dataset.Tables.Add(dt);
                 datarow = dataset.Tables["Table1"].NewRow();
@@ -400,7 +401,6 @@ namespace KenZennedex2
                 // scrolling sideways.
                 this.dataGridView1.Columns[1].Frozen = true;
                 this.dataGridView1.AutoGenerateColumns = false;
-                file3.Close();
             }
             catch (Exception ex)
             {

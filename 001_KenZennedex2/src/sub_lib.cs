@@ -7,8 +7,9 @@ namespace KenZennedex2
     {
         /// <summary>
         /// Capacity of the line buffer each update allocates. The line-number methods and both Mark
-        /// methods store the end-of-file null here too. For them, a file of rmax lines or more ends
-        /// in error 1 before the file is opened for writing.
+        /// methods store the end-of-file null here too, so for them a file of rmax lines or more
+        /// does not fit. A file that does not fit is left as it is, and the count of lines read is
+        /// returned.
         /// </summary>
         public int rmax = 1000; //レコード最大。使用時は事前に行数を取得しましょう
 
@@ -95,7 +96,7 @@ namespace KenZennedex2
                     buff = sr.ReadLine();
                     recl[rec] = buff;
                     rec++;
-                    if (rec > rmax)
+                    if (rec >= rmax && buff != null)
                     {//配列オーバー処理
                         err = rec;
                         break;
@@ -104,6 +105,7 @@ namespace KenZennedex2
                 while (buff != null);
                 sr.Close();
 
+                if (err == 0)//配列オーバー時は書き込まない
                 try
                 {
 
@@ -115,12 +117,14 @@ namespace KenZennedex2
                     for (int i = 0; i < rec - 1; i++)
                     {
                         // A recno below 0 or past the last line matches nothing. The file is then
-                        // rewritten with its old lines, and data is dropped.
-                        if (i != recno)
+                        // rewritten with its old lines, and data is dropped. recno 0 puts data in
+                        // above the first line.
+                        if (i != recno || recno == 0)
                         {//上書きしない行
                             if (recno == 0 && i == recno)
                             {//最上行は挿入
                                 sw.WriteLine(data);
+                                sw.WriteLine(recl[i]);
                             }
                             else
                             {
@@ -161,7 +165,7 @@ namespace KenZennedex2
         /// <returns>エラーが発生したらerrを返す。先頭1エラー、配列オーバー時は行数、行更新エラー2</returns>
         public int sub_fup(string fp, string data, string key)
         {//ファイルの任意行を更新。キー指定
-            int err = 0, rec = 0, recn = 0;
+            int err = 0, rec = 0, recn = -1;
             string[] recl = new string[rmax];
             string buff = "";
             try
@@ -188,7 +192,7 @@ namespace KenZennedex2
                     {//ファイルの終端に達したら終了
                         break;
                     }
-                    if (rec > rmax)
+                    if (rec >= rmax && sr.Peek() >= 0)
                     {//配列オーバー処理
                         err = rec;
                         break;
@@ -197,6 +201,7 @@ namespace KenZennedex2
                 while (buff != null);
                 sr.Close();
 
+                if (err == 0)//配列オーバー時は書き込まない
                 try
                 {
 
@@ -205,7 +210,7 @@ namespace KenZennedex2
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(fp, false, enc);
                     // rec holds only real lines here, so no end slot is skipped, unlike the
                     // line-number methods. When several lines carry the key, recn keeps the last
-                    // one.
+                    // one; when none does, the lines are written back as they were.
                     for (int i = 0; i < rec; i++)
                     {
                         if (i != recn)//上書きしない行
@@ -243,7 +248,7 @@ namespace KenZennedex2
         /// <returns>エラーが発生したらerrを返す。先頭1エラー、配列オーバー時は行数、行更新エラー2</returns>
         public int sub_fup(string fp, string data, string key, string Mark)
         {//ファイルの任意行を更新。キー指定
-            int err = 0, rec = 0, recn = 0;
+            int err = 0, rec = 0, recn = -1;
             string[] recl = new string[rmax];
             string buff = "";
             string[] mark = new string[1];
@@ -273,7 +278,7 @@ namespace KenZennedex2
                     {//ファイルの終端に達したら終了
                         break;
                     }
-                    if (rec > rmax)
+                    if (rec >= rmax)
                     {//配列オーバー処理
                         err = rec;
                         break;
@@ -282,6 +287,7 @@ namespace KenZennedex2
                 while (buff != null);
                 sr.Close();
 
+                if (err == 0)//配列オーバー時は書き込まない
                 try
                 {
 
@@ -335,7 +341,7 @@ namespace KenZennedex2
                     buff = sr.ReadLine();
                     recl[rec] = buff;
                     rec++;
-                    if (rec > rmax)
+                    if (rec >= rmax && buff != null)
                     {//配列オーバー処理
                         err = rec;
                         break;
@@ -344,6 +350,7 @@ namespace KenZennedex2
                 while (buff != null);
                 sr.Close();
 
+                if (err == 0)//配列オーバー時は書き込まない
                 try
                 {
 
@@ -389,7 +396,7 @@ namespace KenZennedex2
         /// <returns>エラーが発生したらerrを返す。先頭1エラー、配列オーバー時は行数、行更新エラー2、分割できない行-1</returns>
         public int sub_fup2(string fp, string data, string key,string Mark)
         {//ファイルの任意行を更新。キー指定
-            int err = 0, rec = 0, recn = 0;
+            int err = 0, rec = 0, recn = -1;
             string[] recl = new string[rmax];
             string buff = "";
             string[] mark = new string[1];
@@ -425,7 +432,7 @@ namespace KenZennedex2
                         err = -1;//右辺しか無い
                         break;
                     }
-                    if (rec > rmax)
+                    if (rec >= rmax)
                     {//配列オーバー処理
                         err = rec;
                         break;
@@ -490,7 +497,7 @@ namespace KenZennedex2
                     buff = sr.ReadLine();
                     recl[rec] = buff;
                     rec++;
-                    if (rec > rmax)
+                    if (rec >= rmax && buff != null)
                     {//配列オーバー処理
                         err = rec;
                         break;
@@ -499,6 +506,7 @@ namespace KenZennedex2
                 while (buff != null);
                 sr.Close();
 
+                if (err == 0)//配列オーバー時は書き込まない
                 try
                 {
                     System.Text.Encoding enc = System.Text.Encoding.GetEncoding("Shift_JIS");

@@ -327,15 +327,40 @@ namespace KenZennedex2.Tests
             Assert.Equal(new[] { "h", "B" }, File.ReadAllLines(fp));
             sl.sub_frec_del(fp, 1);
             Assert.Equal(new[] { "h", "B" }, File.ReadAllLines(fp));
+            // Line 0 is kept, with data put in above it.
+            Assert.Equal(0, sl.sub_fup(fp, "0", 0));
+            Assert.Equal(new[] { "0", "h", "B" }, File.ReadAllLines(fp));
             Assert.Equal(1, sl.sub_frec_del(fp + ".missing", 0));
         }
 
         [Fact]
-        public void KeyUpdate_ReplacesLastMatchingKeyLine()
+        public void KeyUpdate_ReplacesLastMatchingKeyLine_MissingKeyKeepsFile()
         {
-            File.WriteAllLines(fp, new[] { "[Program]", "Top=1", "Left=2", "Top=3" });
-            new sub_lib().sub_fup(fp, "9", "Top");
+            string[] ini = { "[Program]", "Top=1", "Left=2", "Top=3" };
+            File.WriteAllLines(fp, ini);
+            var sl = new sub_lib();
+            sl.sub_fup(fp, "9", "Top");
             Assert.Equal(new[] { "[Program]", "Top=1", "Left=2", "Top=9" }, File.ReadAllLines(fp));
+            File.WriteAllLines(fp, ini);
+            sl.sub_fup(fp, "a.txt", "FILE");
+            sl.sub_fup(fp, "a.txt", "FILE", "=");
+            Assert.Equal(ini, File.ReadAllLines(fp));
+            File.WriteAllLines(fp, ini.Skip(1));
+            sl.sub_fup2(fp, "x", "FILE", "=");
+            Assert.Equal(ini.Skip(1), File.ReadAllLines(fp));
+        }
+
+        [Fact]
+        public void KeyUpdate_FileLongerThanBuffer_KeptWhole()
+        {
+            string[] lines = Enumerable.Range(0, 1001).Select(i => "k" + i + "=" + i).ToArray();
+            File.WriteAllLines(fp, lines);
+            var sl = new sub_lib();
+            Assert.Equal(1000, sl.sub_fup(fp, "x", "k0"));
+            Assert.Equal(lines, File.ReadAllLines(fp));
+            sl.rmax = 1001;
+            Assert.Equal(0, sl.sub_fup(fp, "x", "k1000"));
+            Assert.Equal("k1000=x", File.ReadAllLines(fp)[1000]);
         }
     }
 }
