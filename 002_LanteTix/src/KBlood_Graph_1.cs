@@ -110,7 +110,7 @@ namespace LanteTix
                 // These settings go to the designer series, which fnc_Graph_Disp clears; the label
                 // setting that stays is applied again at the end of fnc_Graph_Disp.
                 chart1.Series[0].IsValueShownAsLabel = true;
-                chart1.Series[0].LabelFormat = "###.0";
+                chart1.Series[0].LabelFormat = "##0.0";
             }
             else
             {
@@ -277,6 +277,8 @@ namespace LanteTix
                 // 縦軸目盛り　最大値
                 this.chart1.ChartAreas[0].AxisY.Maximum = this.maxd + wk;
 
+                // 再描画では前のストリップラインを消す
+                this.chart1.ChartAreas[0].AxisY.StripLines.Clear();
                 // ストリップラインの追加（最大値）
                 var strip1 = new StripLine();
                 // With StripWidth and Interval both 0 the strip is a single line at
@@ -327,8 +329,7 @@ namespace LanteTix
                 KBlood_Main.graph_numdisp = 1;
                //数値表示ON
                 chart1.Series[0].IsValueShownAsLabel = true;
-                // "##0.0" shows 0.5 as "0.5", while "###.0" in the constructor and
-                // checkBox1_CheckedChanged shows it as ".5".
+                // "##0.0" shows 0.5 as "0.5", as the constructor and checkBox1_CheckedChanged do.
                 chart1.Series[0].LabelFormat = "##0.0";
             }
             else
@@ -438,10 +439,10 @@ namespace LanteTix
             {
                 sWkuptype = "折れ線グラフ_";
             }
-            sWkuptype = optd[0] + "_";
+            sWkuptype = sWkuptype + optd[0] + "_";
 
-            // The name depends only on optd[0], so each close overwrites the previous capture for
-            // the same title.
+            // The name depends on the chart type and optd[0], so each close overwrites the
+            // previous capture of the same chart type and title.
             wk = wk + sWkuptype + ".png";
             //(2)保存先のパスを取得する。
             string pPath = KBlood_Main.UG_BR_WORKDIR;
@@ -459,8 +460,8 @@ namespace LanteTix
             System.IO.Directory.CreateDirectory(pPath);
 
             string newStrCap = pPath + @"\" + wk;   // 最初にキャプチャして保存するファイル名
-            // アクティブなウィンドウのハンドルを取得する
-            IntPtr hWndCap = GetForegroundWindow();
+            // このグラフ窓のハンドルを取得する(閉じる時にアクティブとは限らない)
+            IntPtr hWndCap = this.Handle;
             RECT rect;  // クライアント領域のサイズ
             // GetWindowRect gives screen coordinates including the frame and title bar.
             GetWindowRect(hWndCap, out rect);
@@ -476,6 +477,7 @@ namespace LanteTix
             // Bitmapに書いた絵を保存する
             // Saved through a stream: a file name goes to GDI+ as it is, where Mono's MONO_IOMAP does not map its backslashes.
             using (FileStream capStream = File.Create(newStrCap)) printscreen.Save(capStream, ImageFormat.Png);
+            printscreen.Dispose();
 
 
             //(3)画面印刷の属性を変更させておく
@@ -576,6 +578,7 @@ namespace LanteTix
 
             // HasMorePages is never set, so the output is always one page.
             this.chart1.Printing.PrintPaint(ev.Graphics, newRect);
+            printerFont.Dispose();
 
         }
 
@@ -605,7 +608,7 @@ namespace LanteTix
                 KBlood_Main.graph_numdisp = 1;
                //数値表示ON
                 chart1.Series[0].IsValueShownAsLabel = true;
-                chart1.Series[0].LabelFormat = "###.0";
+                chart1.Series[0].LabelFormat = "##0.0";
             }
             else
             {

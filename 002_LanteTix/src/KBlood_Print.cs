@@ -77,12 +77,12 @@ namespace LanteTix
             i=0;
 
             // Rows are read from index 0 until the first null entry, so record dates must be
-            // contiguous. Convert.ToInt32 returns 0 for the null that ends the loop, so it does
-            // not throw there.
+            // contiguous. int.TryParse gives 0 for the null that ends the loop and for an empty
+            // date, and neither is added.
             do
             {
                 buf=KBlood_Main.blood_dt[i, 0];
-                idt = System.Convert.ToInt32(buf);
+                int.TryParse(buf, out idt);
                 dt = bas_date.AddDays(idt);
                 // Items are added as DateTime objects, so the list shows DateTime.ToString() in
                 // the current culture. The preset text uses "yyyy/MM/dd"; fnc_date_get parses both
@@ -176,8 +176,8 @@ namespace LanteTix
             dst1 = comboBox1.Text;
             dst2 = comboBox2.Text;
             dst3 = comboBox3.Text;
-            // Only the exact sentinel text is mapped to "". Any other non-date text reaches
-            // DateTime.Parse and throws.
+            // Only the exact sentinel text is mapped to "". Any other text that is not a date
+            // leaves its column empty in fnc_date_get.
             if (dst1 == "(指定なし)") dst1 = "";
             if (dst2 == "(指定なし)") dst2 = "";
             if (dst3 == "(指定なし)") dst3 = "";
@@ -705,10 +705,11 @@ namespace LanteTix
             if (date1 != "ITEM" && date1 != "KIJUN")
             {
                 string strt = date1;
-                // DateTime.Parse uses the current culture. It accepts both the preset "yyyy/MM/dd"
-                // text and the text of a selected DateTime item. Any other text throws
-                // FormatException.
-                DateTime targetDate = DateTime.Parse(strt);
+                // DateTime.TryParse uses the current culture. It accepts both the preset
+                // "yyyy/MM/dd" text and the text of a selected DateTime item. Any other text
+                // leaves both arrays untouched, as "(指定なし)" does.
+                DateTime targetDate;
+                if (!DateTime.TryParse(strt, out targetDate)) return;
                 // This base date must stay equal to the one in Func_disp, or the selected date
                 // will never match a stored day count.
                 DateTime basedate = new DateTime(1899, 12, 30);
@@ -1265,6 +1266,7 @@ namespace LanteTix
                     {
                         Font font = new Font(f, 8);
                         comboBox8.Items.Add(font.Name);
+                        font.Dispose();
                     }
             }
         }

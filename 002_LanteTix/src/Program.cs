@@ -123,6 +123,8 @@ namespace LanteTix {
 							inmsgForm.Dispose();
 							inmsgForm = null;
 							Application.Exit();
+							// One error box; the key phrase must come first.
+							break;
 						}
 					}
 				} catch (Exception e1) {

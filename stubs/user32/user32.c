@@ -1,8 +1,7 @@
 /*
- * Stand-in for the two Windows user32 calls that the graph window's close handler makes to capture
- * itself (GetForegroundWindow and GetWindowRect), which Mono on Linux does not have. It answers them
- * over X11: the window that has the input focus (or the topmost shown window), and its rectangle
- * on the screen with the frame that the window manager put around it.
+ * Stand-in for the Windows user32 call that the graph window's close handler makes to capture
+ * itself (GetWindowRect), which Mono on Linux does not have. It answers it over X11: the window's
+ * rectangle on the screen with the frame that the window manager put around it.
  */
 #include <X11/Xlib.h>
 #include <stdint.h>
@@ -14,28 +13,6 @@ static Display *display(void)
     static Display *d;
     if (!d) d = XOpenDisplay(NULL);
     return d;
-}
-
-/* The focused window; where no window manager gives the focus to one, the topmost shown window. */
-void *GetForegroundWindow(void)
-{
-    Display *d = display();
-    Window w = 0, root, parent, *children;
-    unsigned int n;
-    int revert;
-    XWindowAttributes a;
-    if (!d) return 0;
-    XGetInputFocus(d, &w, &revert);
-    if (w > PointerRoot) return (void *)(uintptr_t)w;
-    w = 0;
-    if (XQueryTree(d, DefaultRootWindow(d), &root, &parent, &children, &n)) {
-        while (n > 0 && !w) {
-            n--;
-            if (XGetWindowAttributes(d, children[n], &a) && a.map_state == IsViewable) w = children[n];
-        }
-        if (children) XFree(children);
-    }
-    return (void *)(uintptr_t)w;
 }
 
 int GetWindowRect(void *hwnd, RECT *rect)

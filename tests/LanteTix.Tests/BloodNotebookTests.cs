@@ -176,6 +176,17 @@ namespace LanteTix.Tests
             Assert.Equal("", table[1][1]);
         }
 
+        [Fact]
+        public void ResultsTable_EmptyRecordDateIsLeftOutOfTheDates()
+        {
+            Open("男", Record(45000, new Dictionary<int, string> { { 3, "25" } }), Record(44000, new Dictionary<int, string> { { 3, "20" } }));
+            KBlood_Main.blddt[1, 0] = "";
+            ComboBox second = null;
+            ModalHelper.Run(() => Click(form, "button3"), f => second = (ComboBox)f.Controls.Find("comboBox2", true)[0]);
+            Assert.Equal(new object[] { "(指定なし)", KBlood_Main.bas_date.AddDays(45000) }, second.Items.Cast<object>());
+            Assert.Equal("(指定なし)", second.Text);
+        }
+
         // The printer stand-in (cups-pdf) writes each print as a PDF file in ~/PDF.
         internal static int PdfCount()
         {

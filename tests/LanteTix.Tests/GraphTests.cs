@@ -86,7 +86,7 @@ namespace LanteTix.Tests
             graph.Activate();
             Application.DoEvents();
             graph.Close();
-            Assert.True(File.Exists(Path.Combine(dir, "data", "山田", "capture_AST(GOT)_.png")));
+            Assert.True(File.Exists(Path.Combine(dir, "data", "山田", "capture_折れ線グラフ_AST(GOT)_.png")));
             Assert.Contains("graph1_x=" + graph.Left, File.ReadAllLines(Ini));
             Assert.Contains("graph1_y=" + graph.Top, File.ReadAllLines(Ini));
             Assert.Equal(0, KBlood_Main.gFlg[1]);
