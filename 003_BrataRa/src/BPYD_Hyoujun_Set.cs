@@ -140,7 +140,8 @@ namespace BrataRa
                         if (array[0] == "[HighData]") { s = 3; }
                         if (array[0] == "[Graph]") { s = 4; }
 
-                        if (s == 2 && array[0] != "" && array[0] != "[LowData]")
+                        // Keys past the koumoku slots are not read; saving copies them as they are.
+                        if (s == 2 && array[0] != "" && array[0] != "[LowData]" && lo < koumoku.Length)
                         {
                             try
                             {
@@ -163,7 +164,7 @@ namespace BrataRa
 
                             lo++;
                         }
-                        if (s == 3 && array[0] != "" && array[0] != "[HighData]")
+                        if (s == 3 && array[0] != "" && array[0] != "[HighData]" && hi < koumoku.Length)
                         {
                             try
                             {
@@ -217,7 +218,9 @@ namespace BrataRa
             catch (Exception ex)
             {
                 // Any failure while reading or filling the boxes ends here with the same message.
+                // Saving is then turned off, so the partly read file is not written back.
                 MessageBox.Show(ex.Message + "\n設定ファイルがありません。", "エラーメッセージ");
+                button1.Enabled = false;
             }
         }
         #endregion
@@ -241,7 +244,6 @@ namespace BrataRa
             ataiH[0] = textBox0102.Text; ataiH[1] = textBox0202.Text; ataiH[2] = textBox0302.Text;
             
             int row = 0;
-            int gcnt = 0;
             //ini書込み：中身を更新して再書込み
             for (int i = 0; i < sourcedata.Length; i++)
             {
@@ -266,8 +268,8 @@ namespace BrataRa
                     }
                     if (s == 2)
                     {
-                        // Only the first item_kyoukai (3) keys are written. Other lines in this
-                        // section are left out of sourcedata_w.
+                        // Only the first item_kyoukai (3) keys get the new values. Other lines in
+                        // this section, the header included, are copied as they are.
                         for (int k = 0; k < item_kyoukai; k++)
                         {
                             if (array[0] == koumoku[k] && array[0] != "")
@@ -277,7 +279,7 @@ namespace BrataRa
                                 row++;
                             }
                         }
-                        if (array[0] == "[LowData]") { sourcedata_w[row] = array[0]; row++; }
+                        if (array[0] == "" || Array.IndexOf(koumoku, array[0], 0, item_kyoukai) < 0) { sourcedata_w[row] = sourcedata[i]; row++; }
                     }
                     if (s == 3)
                     {
@@ -290,17 +292,12 @@ namespace BrataRa
                                 row++;
                             }
                         }
-                        if (array[0] == "[HighData]") { sourcedata_w[row] = array[0]; row++; }
+                        if (array[0] == "" || Array.IndexOf(koumoku, array[0], 0, item_kyoukai) < 0) { sourcedata_w[row] = sourcedata[i]; row++; }
                     }
                     if (s == 4)
                     {
                         sourcedata_w[row] = sourcedata[i];
                         row++;
-                        // The check runs after the copy, so the [Graph] header plus 7 lines are
-                        // kept. The break also ends the whole loop, so nothing after them is
-                        // written.
-                        if (gcnt > 6) { break; }
-                        gcnt++;
                     }
 
 

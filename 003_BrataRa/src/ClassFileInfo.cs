@@ -43,10 +43,12 @@ namespace BrataRa
         public event CallEventHandler OnTrance;
         public void DataTrance(int tmpmode,string tmpfname)
         {
-            // With no subscribers the notification is silently dropped.
-            if (OnTrance != null)
+            // With no subscribers the notification is silently dropped. The handler is read once,
+            // so a subscriber leaving on another thread cannot empty it between check and call.
+            CallEventHandler onTrance = OnTrance;
+            if (onTrance != null)
             {
-                OnTrance(new ClassFileInfoEventArg(tmpmode,tmpfname));
+                onTrance(new ClassFileInfoEventArg(tmpmode,tmpfname));
 
             }        
         }

@@ -41,8 +41,8 @@ namespace BrataRa
                 {
                     //引数に照合キーフレーズを含んでいるはずです。
                     string sahenkey = "BAisPresentedByDORDAZOInc";
-                    // The key phrase may be in any position, but the remaining values are always
-                    // read from fixed slots args[1] to args[8].
+                    // The key phrase must come first, as the remaining values are always read from
+                    // fixed slots args[1] to args[8]; any other first argument gives one error box.
                     foreach (string arg in args)
                     {
                         if (sahenkey.Equals(arg))
@@ -205,6 +205,7 @@ namespace BrataRa
 
                             fm = null;
                             Application.Exit();
+                            break;
                         }
                     }
                 }

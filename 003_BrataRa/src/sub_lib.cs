@@ -521,7 +521,7 @@ namespace BrataRa
 			if (textdata == "" || textdata == null)		//?󔒁????邢?͋?
 				return true;
 
-			Regex r1 = new Regex(@"^\d.$");
+			Regex r1 = new Regex(@"^\d+$");
 			bool result = r1.IsMatch(textdata);
 			if (result)            //?S?p?ȏ?Ȃ??
 				return true;
@@ -875,8 +875,8 @@ namespace BrataRa
 			int maxrec = 10;
 			int flg_sanyuu = 0;
 			string  time_txt = "0";
-			int     rec_no = -1, rec_hms_i = -1, rec_ymd_i = -1, rec_time = -1;
-			int     targetpoint_ymd=-1, targetpoint_hms=-1, targettime=-1;
+			long    rec_no = -1, rec_hms_i = -1, rec_ymd_i = -1, rec_time = -1;
+			long    targetpoint_ymd=-1, targetpoint_hms=-1, targettime=-1;
 
 			try
 			{
@@ -891,7 +891,8 @@ namespace BrataRa
 					targetpoint_hms = System.Convert.ToInt32(time_txt);
 					// Builds a sortable time key as date * 10000 plus the time with its colons
 					// removed. Example: a time of "12:34" adds 1234, so rows order by date first
-					// and then by clock time. The result is an int.
+					// and then by clock time. The result is a long, as yyyyMMdd * 10000 passes
+					// the int range.
 					targettime  = (targetpoint_ymd * 10000) + targetpoint_hms;
 				}
 				else
@@ -1507,8 +1508,8 @@ namespace BrataRa
 			int alldelpoint = 999;
 			string sv_rep_dt = "";
 			string  time_txt = "0";
-			int     rec_no = -1, rec_hms_i = -1, rec_ymd_i = -1, rec_time = -1;
-			int     targetpoint_ymd=-1, targetpoint_hms=-1, targettime=-1;
+			long    rec_no = -1, rec_hms_i = -1, rec_ymd_i = -1, rec_time = -1;
+			long    targetpoint_ymd=-1, targetpoint_hms=-1, targettime=-1;
 
 			try
 			{
@@ -1797,7 +1798,7 @@ namespace BrataRa
 					s_dt = sr.ReadLine();
 					try
 					{
-						if (datano <= until )			//?ine_until???Ă邩?H
+						if (datano <= until && s_dt != null)			//?ine_until???Ă邩?H
 							dt2[datano] = s_dt;
 						else
 						{

@@ -144,5 +144,47 @@ namespace BrataRa.Tests
             });
             Assert.Equal(new[] { "135", "55" }, shown);
         }
+
+        [Fact]
+        public void StandardValues_SaveKeepsTheKeysAndLinesNotShown()
+        {
+            string[] ini = { "[Program]", "[LowData]", "血圧上=90", "血圧下=60", "脈拍=50", "体温=35.5", "[HighData]", "血圧上=139", "血圧下=89", "脈拍=100", "体温=37.5",
+                "[Graph]", "Top=1", "Left=2", "Width=3", "Height=4", "GraphType=0", "Color1=Blue", "Color2=Red", "Color3=Green", "[Print]", "Font=Gothic" };
+            File.WriteAllLines(Ini, ini, Sjis);
+            Open();
+            ModalHelper.Run(() => ((Button)form.Controls["button2"]).PerformClick(), f =>
+            {
+                if (!(f is BPYD_Hyoujun_Set)) return;
+                f.Controls["textBox0101"].Text = "95";
+                ModalHelper.Click(f, "設 定");
+            });
+            ini[2] = "血圧上=95";
+            Assert.Equal(ini, File.ReadAllLines(Ini, Sjis));
+        }
+    }
+
+    public class SubLibTests : IDisposable
+    {
+        readonly string fp = Path.GetTempFileName();
+
+        public void Dispose() { File.Delete(fp); }
+
+        [Fact]
+        public void NumChk_TakesWholeNumbersOfAnyLength()
+        {
+            var sl = new sub_lib();
+            Assert.True(sl.sub_NumChk("7"));
+            Assert.True(sl.sub_NumChk("128"));
+            Assert.False(sl.sub_NumChk("1a"));
+        }
+
+        [Fact]
+        public void Fget3_ReturnsTheLinesRead()
+        {
+            File.WriteAllLines(fp, new[] { "a", "b" });
+            string[] dt = new string[2];
+            Assert.Equal(2, new sub_lib().sub_fget3(fp, 10, ref dt));
+            Assert.Equal(new[] { "a", "b" }, dt);
+        }
     }
 }
