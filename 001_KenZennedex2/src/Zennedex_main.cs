@@ -79,8 +79,8 @@ namespace KenZennedex2
         public string UG_GC_DIR = @"\Dordazo\GC";
         public string user_id1;
         public string passwd1;
-        public string user_id1_md5;
-        public string passwd1_md5;
+        public string user_id1_sha256;
+        public string passwd1_sha256;
         public string user_id2;
         public string passwd2;
         public DateTime dt1;
@@ -270,7 +270,7 @@ namespace KenZennedex2
         private void open_Click(object sender, System.EventArgs e)
         {
             // Returns at once while BPAtsukoFLG is "ON", its initial value.
-            if (@Zennedex_main.BPAtsukoFLG == "ON")
+            if (Zennedex_main.BPAtsukoFLG == "ON")
             {
                 return;
             }
@@ -476,7 +476,6 @@ namespace KenZennedex2
             // to the dialog.
             foreach (DataGridViewCell cl in dataGridView1.SelectedCells)
             {
-                int selcol = cl.ColumnIndex;
                 seleted_row = cl.RowIndex;
                 selected_col = cl.ColumnIndex;
                 selected_row = cl.RowIndex;
@@ -511,7 +510,6 @@ namespace KenZennedex2
             string[] worddata = new string[headsu];
             foreach (DataGridViewCell cl in dataGridView1.SelectedCells)
             {
-                int selcol = cl.ColumnIndex;
                 seleted_row = cl.RowIndex;
                 selected_col = cl.ColumnIndex;
                 selected_row = cl.RowIndex;
@@ -547,7 +545,7 @@ namespace KenZennedex2
         }
         private void newsave_Click(object sender, System.EventArgs e)
         {
-            if (@Zennedex_main.BPAtsukoFLG == "ON")
+            if (Zennedex_main.BPAtsukoFLG == "ON")
             {
                 return;
             }
@@ -633,7 +631,7 @@ namespace KenZennedex2
         }
         private void pwdset_Click(object sender, System.EventArgs e)
         {
-            if (@Zennedex_main.BPAtsukoFLG == "ON")
+            if (Zennedex_main.BPAtsukoFLG == "ON")
             {
                 return;
             }
@@ -692,7 +690,6 @@ namespace KenZennedex2
             // default stays only when nothing is selected, and then nothing is launched.
             foreach (DataGridViewCell cl in dataGridView1.SelectedCells)
             {
-                int selcol = cl.ColumnIndex;
                 selected_col = cl.ColumnIndex;
                 seleted_row = cl.RowIndex;
                 selected_row = cl.RowIndex;
@@ -754,7 +751,6 @@ namespace KenZennedex2
             int selflg = 0;
             foreach (DataGridViewCell cl in dataGridView1.SelectedCells)
             {
-                int selcol = cl.ColumnIndex;
                 selected_col = cl.ColumnIndex;
                 seleted_row = cl.RowIndex;
                 selected_row = cl.RowIndex;
@@ -829,7 +825,6 @@ namespace KenZennedex2
                 wkstr += select_blood_rh + ",";
                 wkstr += select_scode + ",";
                 wkstr += "" + ",";
-                wkstr = wkstr ?? "";
                 wmyStream.WriteLine(wkstr);
                 wmyStream.Close();
             }
@@ -841,7 +836,6 @@ namespace KenZennedex2
                 wkstr += select_scode + ",";
                 wkstr += "" + ",";
                 wkstr += "" + ",";
-                wkstr = wkstr ?? "";
                 wmyStream.WriteLine(wkstr);
                 wmyStream.Close();
             }
@@ -957,7 +951,7 @@ namespace KenZennedex2
         /// Each value gets the same fixed suffix before SHA-256, and the 32-byte hash is kept as 64
         /// lowercase hex characters.
         /// </summary>
-        private void fnc_to_md5()
+        private void fnc_to_sha256()
         {
             //IDの暗号化を行う
             string s = user_id1 + "SALT_PLACEHOLDER";
@@ -971,7 +965,7 @@ namespace KenZennedex2
             {
                 sb.Append(b.ToString("x2"));
             }
-            user_id1_md5 = sb.ToString();
+            user_id1_sha256 = sb.ToString();
             s = passwd1 + "SALT_PLACEHOLDER";
             bs = UTF8Encoding.UTF8.GetBytes(s);
 
@@ -983,7 +977,7 @@ namespace KenZennedex2
             {
                 sb.Append(b.ToString("x2"));
             }
-            passwd1_md5 = sb.ToString();
+            passwd1_sha256 = sb.ToString();
         }
 
         private void label99_Click(object sender, EventArgs e)
