@@ -236,20 +236,20 @@ namespace LanteTix
             //表示オプション設定
 
                 // 横軸目盛り線最大値
-                this.chart1.ChartAreas[0].AxisX.MajorTickMark.Interval = Convert.ToDouble(KBlood_Main.xmajor[graph_no - 1]);
+                this.chart1.ChartAreas[0].AxisX.MajorTickMark.Interval = KBlood_Main.xmajor[graph_no - 1];
                 // 目盛ラベル線最大値
-                this.chart1.ChartAreas[0].AxisX.MajorGrid.Interval = Convert.ToDouble(KBlood_Main.xmajor[graph_no - 1]);
+                this.chart1.ChartAreas[0].AxisX.MajorGrid.Interval = KBlood_Main.xmajor[graph_no - 1];
                 // 横軸目盛り線最小値
-                this.chart1.ChartAreas[0].AxisX.MinorGrid.Interval = Convert.ToDouble(KBlood_Main.xmainor[graph_no - 1]);
+                this.chart1.ChartAreas[0].AxisX.MinorGrid.Interval = KBlood_Main.xminor[graph_no - 1];
                 // 目盛りラベル線間隔
-                this.chart1.ChartAreas[0].AxisX.Interval = Convert.ToDouble(KBlood_Main.xmajMark[graph_no - 1]);
+                this.chart1.ChartAreas[0].AxisX.Interval = KBlood_Main.xmajMark[graph_no - 1];
 
                 // 糧軸目盛り最大値
                 this.chart1.ChartAreas[0].AxisY.MajorTickMark.Interval = KBlood_Main.ymajor[graph_no - 1];
                 // 目盛ラベル線最大値
                 this.chart1.ChartAreas[0].AxisY.MajorGrid.Interval = KBlood_Main.ymajor[graph_no - 1];
                 // 縦軸目盛り線最小値
-                this.chart1.ChartAreas[0].AxisY.MinorGrid.Interval = KBlood_Main.ymainor[graph_no - 1];
+                this.chart1.ChartAreas[0].AxisY.MinorGrid.Interval = KBlood_Main.yminor[graph_no - 1];
                 // 目盛りラベル線間隔
                 this.chart1.ChartAreas[0].AxisY.Interval = KBlood_Main.ymajMark[graph_no - 1];
 

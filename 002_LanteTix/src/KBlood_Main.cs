@@ -41,10 +41,10 @@ namespace LanteTix
         public static string[] graph_xkey = new string[itemsu];
         public static string[] graph_ykey = new string[itemsu];
         public static double[] xmajor = new double[itemsu];
-        public static double[] xmainor = new double[itemsu];
+        public static double[] xminor = new double[itemsu];
         public static double[] xmajMark = new double[itemsu];
         public static double[] ymajor = new double[itemsu];
-        public static double[] ymainor = new double[itemsu];
+        public static double[] yminor = new double[itemsu];
         public static double[] ymajMark = new double[itemsu];
 
         public static readonly DateTime bas_date = new DateTime(1899, 12, 30);

@@ -60,7 +60,7 @@ namespace LanteTix
         {
             // Record dates are stored as day counts from 1899-12-30, e.g. "42426" becomes
             // 2016/02/26.
-            DateTime bas_date = new DateTime(1899, 12, 30, 0, 0, 0);
+            DateTime bas_date = KBlood_Main.bas_date;
             DateTime dt;
             int  idt;
             string buf;
@@ -710,9 +710,7 @@ namespace LanteTix
                 // leaves both arrays untouched, as "(指定なし)" does.
                 DateTime targetDate;
                 if (!DateTime.TryParse(strt, out targetDate)) return;
-                // This base date must stay equal to the one in Func_disp, or the selected date
-                // will never match a stored day count.
-                DateTime basedate = new DateTime(1899, 12, 30);
+                DateTime basedate = KBlood_Main.bas_date;
                 TimeSpan span = targetDate - basedate;
                 // span.Days counts whole days, so any time-of-day part of the parsed text is
                 // dropped.
