@@ -131,8 +131,7 @@ namespace BrataRa
                     {
                         sourcedata[i] = st1;
 
-                        string s1 = st1;
-                        string[] array = s1.Split(new char[] { '=' });
+                        string[] array = st1.Split(new char[] { '=' });
 
                         // Headers hold no '=', so array[0] is the whole line.
                         if (array[0] == "[Program]") { s = 1; }
@@ -253,8 +252,7 @@ namespace BrataRa
                 {
                     st1 = sourcedata[i];
 
-                    string s1 = st1;
-                    string[] array = s1.Split(new char[] { '=' });
+                    string[] array = st1.Split(new char[] { '=' });
 
                     if (sourcedata[i] == "[Program]") { s = 1; }
                     if (sourcedata[i] == "[LowData]") { s = 2; }
