@@ -28,10 +28,6 @@ namespace LanteTix
         [DllImport("User32.Dll")]
         private static extern int GetWindowRect(IntPtr hWnd, out RECT rect);
 
-        // アクティブ状態のウィンドウのハンドルを返す関数
-        [DllImport("user32.dll")]
-        private static extern IntPtr GetForegroundWindow();
-
         // 変数の定義
         public string[] s1d;
         public string[] s2d;

@@ -710,8 +710,7 @@ namespace LanteTix
                 // leaves both arrays untouched, as "(指定なし)" does.
                 DateTime targetDate;
                 if (!DateTime.TryParse(strt, out targetDate)) return;
-                DateTime basedate = KBlood_Main.bas_date;
-                TimeSpan span = targetDate - basedate;
+                TimeSpan span = targetDate - KBlood_Main.bas_date;
                 // span.Days counts whole days, so any time-of-day part of the parsed text is
                 // dropped.
                 int days = span.Days;
